@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Adds nothing to its base class.
+/// </summary>
+public class CGNotificationsIOS : CGMonoBehaviour {
+	
+}

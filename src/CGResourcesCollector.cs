@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+[AddComponentMenu("ZalvaZa/Assets/ResourcesCollector")]
+class CGResourcesCollector : MonoBehaviour {
+	
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+// ============================================================== UICollector
+[ExecuteInEditMode]
+[AddComponentMenu("ZalvaZa/Assets/UICollector")]
+class CGUICollector : MonoBehaviour {
+}
