@@ -15,7 +15,7 @@ public class BWAboutScene : CGCustomScene
         : base(AGameObject, ASceneManager)
     {
         HeaderPanel_ButtonBack = UI.About.HeaderPanel.cButtonBack.GetButtonUI();
-        SolvaliaGamesLogo = UI.About.cSolvaliaGamesLogo.GetButtonUI();
+        SolvaliaGamesLogo = UI.About.cZalvaZaLogo.GetButtonUI();
         ButtonEmail = UI.About.cButtonEmail.GetButtonUI();
         ButtonVK = UI.About.cButtonVkontakte.GetButtonUI();
 
