@@ -222,9 +222,7 @@ public class BWGameScene : CGCustomScene {
       BWLevels.LastPlayLevel = 0;
       newLevel = BWLevels.GetLevel(BWLevels.LastPlayLevel);
       newLevel.LoadLevel();
-      // The fallback compares with < while the normal path uses <=, so the keyboard cutoff differs
-      // by one level between them.
-      model.LoadFrom(newLevel, newLevel.IndexLevel < BWGameConsts.LevelKeyboardShow);
+      model.LoadFrom(newLevel, newLevel.IndexLevel <= BWGameConsts.LevelKeyboardShow);
       levelLoaded = true;
     }
 

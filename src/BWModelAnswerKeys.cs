@@ -32,7 +32,6 @@ public class BWModelAnswerKey {
 	}
 
 	bool IsSymbol() {
-		// Not used by IsReadOnly; only spaces are read-only cells.
 		string syms = "-=!@#$%^&*()_+{}|/\\!\"№;:?+<>\'";
 		for (int i = 0; i < syms.Length; ++i) {
 			if (Symbol.Contains(syms[i]))
@@ -42,11 +41,12 @@ public class BWModelAnswerKey {
 	}
 
 	public bool IsReadOnly() {
-		return IsSpace ();
+		return IsSpace () || IsSymbol ();
 	}
 
 	/// <summary>
-	/// Spaces always count as correct; any other cell needs a keyboard key with the same letter.
+	/// Read-only cells (spaces and symbols) always count as correct; any other cell needs a keyboard
+	/// key with the same letter.
 	/// </summary>
 	public bool IsValid() {
 		if (IsReadOnly()) 

@@ -35,9 +35,6 @@ public class CGCursorHand : CGMonoBehaviour {
 		} else {
 			SetVisible(1);
 		}
-		// The game object is always destroyed right after setup, so the update loop and both press
-		// animations below never run on it.
-		UnityEngine.Object.Destroy(this.gameObject);
 	}
 	public void SetVisible(float AValue) {
 		gameObject.SetSpriteColorAlphaF(AValue);

@@ -30,7 +30,7 @@ public static class TestGame {
 	public static GameObject Start() {
 		GameObject LRoot = Engine.CreateSceneRoot("root");
 		LRoot.AddComponent<BWContext>();
-		Engine.RunFrame(1f / 60);
+		Engine.RunFor(1);
 		return LRoot;
 	}
 
@@ -43,7 +43,7 @@ public static class TestGame {
 		Button LButton = APath.GetObjByPath().GetComponent<Button>();
 		Assert.True(LButton.gameObject.activeInHierarchy && LButton.interactable, APath);
 		LButton.onClick.Invoke();
-		Engine.RunFrame(1f / 60);
+		Engine.RunFor(0.5f);
 	}
 
 	public static string Text(string APath) { return APath.GetObjByPath().GetComponent<Text>().text; }

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player (the host, not the game): makes the scene root "root" in the
-// engine stand-in's blank scene, adds BWContext, runs frames at 60 a second and after each input
-// prints the screen as text. Input lines: a button's path (clicks it), "escape" (Escape held for
-// one frame), "wait N" (N seconds), or an empty line (one second).
+// engine stand-in's blank scene, adds BWContext, runs frames at 60 a second and prints the screen
+// as text, first after one second and then after each input. Input lines: a button's path (clicks
+// it, then half a second passes), "escape" (Escape held for one frame), "wait N" (N seconds), or an
+// empty line (one second).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,13 +15,15 @@ using UnityEngine.UI;
 
 static class Program {
 	const float cFrame = 1f / 60;
+	// A click, and the time until the next one.
+	const float cClick = 0.5f;
 
 	static void Main() {
 		Console.OutputEncoding = Encoding.UTF8;
 		Application.isPlaying = true;
 		GameObject LRoot = Engine.CreateSceneRoot("root");
 		LRoot.AddComponent<BWContext>();
-		Run(cFrame);
+		Run(1);
 		Print(LRoot);
 
 		string LLine;
@@ -60,7 +63,7 @@ static class Program {
 			} catch (Exception e) {
 				Console.WriteLine("[Exception] " + e);
 			}
-			Run(cFrame);
+			Run(cClick);
 		}
 	}
 
@@ -70,13 +73,15 @@ static class Program {
 		foreach (Button LButton in ARoot.GetComponentsInChildren<Button>(false)) {
 			Text LText = LButton.gameObject.GetComponentsInChildren<Text>(false).FirstOrDefault();
 			if (LText != null) LButtonTexts.Add(LText);
-			Console.WriteLine("[button] " + PathOf(LButton.transform) + (LText == null ? "" : "  \"" + Show(LText.text) + "\"") + (LButton.interactable ? "" : "  (disabled)"));
+			Console.WriteLine("[button] " + PathOf(LButton.transform) + (LText == null ? "" : "  \"" + Show(LText) + "\"")
+				+ (LButton.transform.lossyScale.x == 0 ? "  (hidden)" : "") + (LButton.interactable ? "" : "  (disabled)"));
 		}
 		foreach (Text LText in ARoot.GetComponentsInChildren<Text>(false))
-			if (!LButtonTexts.Contains(LText)) Console.WriteLine("[text]   " + PathOf(LText.transform) + "  \"" + Show(LText.text) + "\"");
+			if (!LButtonTexts.Contains(LText)) Console.WriteLine("[text]   " + PathOf(LText.transform) + "  \"" + Show(LText) + "\"");
 	}
 
-	static string Show(string AText) { return AText.Replace("\n", " | "); }
+	// A text scaled to nothing is not seen.
+	static string Show(Text AText) { return AText.transform.lossyScale.x == 0 ? "" : AText.text.Replace("\n", " | "); }
 
 	// Path under the root; the N-th of same-named siblings gets #N.
 	static string PathOf(Transform ATransform) {

@@ -242,7 +242,8 @@ public class TextMesh : Component {
 }
 
 public class CanvasGroup : Behaviour {
-	public float alpha { get; set; } = 1;
+	private float FAlpha = 1;
+	public float alpha { get { return FAlpha; } set { FAlpha = Math.Max(0, Math.Min(1, value)); } }
 }
 
 public class Canvas : Behaviour { }
