@@ -34,19 +34,75 @@ public static class TestGame {
 		return LRoot;
 	}
 
+	/// <summary>
+	/// A copy of the game's Resources with the given levels (number to answer) added or replaced.
+	/// </summary>
+	public static void WithLevels(params (int, string)[] ALevels) {
+		string LFolder = Path.Combine(Application.persistentDataPath, "Resources");
+		foreach (string LFile in Directory.GetFiles(Resources.path, "*", SearchOption.AllDirectories)) {
+			string LCopy = Path.Combine(LFolder, Path.GetRelativePath(Resources.path, LFile));
+			Directory.CreateDirectory(Path.GetDirectoryName(LCopy));
+			File.Copy(LFile, LCopy, true);
+		}
+		foreach ((int, string) LLevel in ALevels) {
+			string LLevelFolder = Path.Combine(LFolder, "Levels", LLevel.Item1.ToString("000"));
+			Directory.CreateDirectory(LLevelFolder);
+			File.WriteAllText(Path.Combine(LLevelFolder, "q.txt"), LLevel.Item2);
+			if (!File.Exists(Path.Combine(LLevelFolder, "i.bytes"))) File.Copy(Path.Combine(LFolder, "Levels", "001", "i.bytes"), Path.Combine(LLevelFolder, "i.bytes"));
+		}
+		Resources.path = LFolder;
+	}
+
+	/// <summary>
+	/// The game closed and started again on the same data.
+	/// </summary>
+	public static GameObject Restart() {
+		Engine.Reset();
+		return Start();
+	}
+
+	/// <summary>
+	/// Clicks, for each letter, a shown keyboard key that holds it.
+	/// </summary>
+	public static void Type(string AAnswer) {
+		foreach (char LLetter in AAnswer) {
+			Button LKey = "/root/Game/Keyboard".GetObjByPath().GetComponentsInChildren<Button>(true)
+				.First(b => b.interactable && b.transform.localScale.x > 0 && b.gameObject.GetObj("Text").GetComponent<Text>().text == LLetter.ToString());
+			LKey.onClick.Invoke();
+			Engine.RunFor(0.5f);
+		}
+	}
+
+	public static void CloseMessage() { Click("/root/Message/Background/ButtonOk"); }
+
 	public static GameObject NewGame() {
 		NewData();
 		return Start();
 	}
 
+	/// <summary>
+	/// A path as the player prints it: "#N" picks the N-th of same-named siblings.
+	/// </summary>
+	public static GameObject Find(string APath) {
+		string[] LParts = APath.Split('#');
+		GameObject LObject = LParts[0].GetObjByPath();
+		for (int i = 1; i < LParts.Length; i++) {
+			string[] LRest = LParts[i].Split(new char[] { '/' }, 2);
+			Transform LParent = LObject.transform.parent;
+			LObject = Enumerable.Range(0, LParent.childCount).Select(LParent.GetChild).Where(c => c.name == LObject.name).ElementAt(int.Parse(LRest[0]) - 1).gameObject;
+			if (LRest.Length > 1) LObject = LObject.GetObj(LRest[1]);
+		}
+		return LObject;
+	}
+
 	public static void Click(string APath) {
-		Button LButton = APath.GetObjByPath().GetComponent<Button>();
+		Button LButton = Find(APath).GetComponent<Button>();
 		Assert.True(LButton.gameObject.activeInHierarchy && LButton.interactable, APath);
 		LButton.onClick.Invoke();
 		Engine.RunFor(0.5f);
 	}
 
-	public static string Text(string APath) { return APath.GetObjByPath().GetComponent<Text>().text; }
+	public static string Text(string APath) { return Find(APath).GetComponent<Text>().text; }
 	public static bool Shown(string APath) { return APath.GetObjByPath().activeInHierarchy; }
 
 	public static string[] Keys(string AOwner) {

@@ -1,8 +1,8 @@
 // Stand-in for the Unity player (the host, not the game): makes the scene root "root" in the
 // engine stand-in's blank scene, adds BWContext, runs frames at 60 a second and prints the screen
 // as text, first after one second and then after each input. Input lines: a button's path (clicks
-// it, then half a second passes), "escape" (Escape held for one frame), "wait N" (N seconds), or an
-// empty line (one second).
+// it), "escape" (Escape held for one frame), "wait N" (N seconds), or an empty line (one second);
+// half a second passes after a click or Escape.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -36,6 +36,7 @@ static class Program {
 				Input.SetKey(KeyCode.Escape, true);
 				Run(cFrame);
 				Input.SetKey(KeyCode.Escape, false);
+				Run(cClick);
 			} else Click(LRoot, LLine);
 			if (!Application.quitRequested) Print(LRoot);
 		}
