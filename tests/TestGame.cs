@@ -62,12 +62,12 @@ public static class TestGame {
 	}
 
 	/// <summary>
-	/// Clicks, for each letter, a shown keyboard key that holds it.
+	/// Clicks, for each letter, a keyboard key that holds it and is not used.
 	/// </summary>
 	public static void Type(string AAnswer) {
 		foreach (char LLetter in AAnswer) {
 			Button LKey = "/root/Game/Keyboard".GetObjByPath().GetComponentsInChildren<Button>(true)
-				.First(b => b.interactable && b.transform.localScale.x > 0 && b.gameObject.GetObj("Text").GetComponent<Text>().text == LLetter.ToString());
+				.First(b => b.interactable && b.gameObject.GetObj("Text").GetComponent<Text>().text == LLetter.ToString());
 			LKey.onClick.Invoke();
 			Engine.RunFor(0.5f);
 		}
