@@ -103,7 +103,7 @@ public static class TestGame {
 	}
 
 	public static string Text(string APath) { return Find(APath).GetComponent<Text>().text; }
-	public static bool Shown(string APath) { return APath.GetObjByPath().activeInHierarchy; }
+	public static bool Shown(string APath) { return Find(APath).activeInHierarchy; }
 
 	public static string[] Keys(string AOwner) {
 		return AOwner.GetObjByPath().GetComponentsInChildren<Button>(true).Select(b => b.gameObject.GetObj("Text").GetComponent<Text>().text).ToArray();
