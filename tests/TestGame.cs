@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
@@ -24,6 +25,8 @@ public static class TestGame {
 		Advertisement.ready = true;
 		Advertisement.result = ShowResult.Finished;
 		UnityPurchasing.testPays = false;
+		// a new game process: no level download under way
+		typeof(BWLevelsUpdaterFromServer).GetField("DownloadingLevel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		return LFolder;
 	}
 
