@@ -51,8 +51,9 @@ public class FinishTests {
 		Assert.Equal(350, BWLevels.LastPlayLevel);
 	}
 
-	static string CompleteLevel(int ANumber, string AAnswer) {
+	static string CompleteLevel(int ANumber, string AAnswer, bool APaidOrRated = false) {
 		TestGame.NewData();
+		BWSettings.PurchaseCompleted = BWSettings.AppRated = APaidOrRated;
 		TestGame.WithLevels((ANumber, AAnswer));
 		PlayerPrefs.SetInt("LastPlayLevel", ANumber - 1);
 		PlayerPrefs.SetInt("LastCompletedLevel", ANumber - 2);
@@ -66,13 +67,8 @@ public class FinishTests {
 		Assert.Contains("[Advertisement.Show]", TestGame.Printed(() => TestGame.Click("/root/Game/Finish/ButtonOk")));
 		CompleteLevel(8, "КОТ");
 		Assert.DoesNotContain("[Advertisement.Show]", TestGame.Printed(() => TestGame.Click("/root/Game/Finish/ButtonOk")));
-		TestGame.NewData();
-		BWSettings.PurchaseCompleted = true;
-		TestGame.WithLevels((9, "КОТ"));
-		PlayerPrefs.SetInt("LastPlayLevel", 8);
-		PlayerPrefs.SetInt("LastCompletedLevel", 7);
-		TestGame.Start();
-		Assert.DoesNotContain("[Advertisement.Show]", TestGame.Printed(() => { TestGame.Type("КОТ"); TestGame.Click("/root/Game/Finish/ButtonOk"); }));
+		CompleteLevel(9, "КОТ", true);
+		Assert.DoesNotContain("[Advertisement.Show]", TestGame.Printed(() => TestGame.Click("/root/Game/Finish/ButtonOk")));
 	}
 
 	[Fact]
@@ -81,13 +77,7 @@ public class FinishTests {
 		Assert.True(TestGame.Shown("/root/Rate"));
 		CompleteLevel(12, "КОТ");
 		Assert.False(TestGame.Shown("/root/Rate"));
-		TestGame.NewData();
-		BWSettings.AppRated = true;
-		TestGame.WithLevels((11, "КОТ"));
-		PlayerPrefs.SetInt("LastPlayLevel", 10);
-		PlayerPrefs.SetInt("LastCompletedLevel", 9);
-		TestGame.Start();
-		TestGame.Type("КОТ");
+		CompleteLevel(11, "КОТ", true);
 		Assert.False(TestGame.Shown("/root/Rate"));
 	}
 
