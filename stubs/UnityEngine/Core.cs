@@ -23,7 +23,6 @@ public class Object {
 	public static bool operator !=(Object a, Object b) { return !(a == b); }
 	public override bool Equals(object o) { return ReferenceEquals(this, o); }
 	public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
-	public override string ToString() { return name; }
 
 	public static void Destroy(Object AObject) {
 		if (AObject != null) AObject.DestroyNow();
@@ -187,7 +186,7 @@ public class Component : Object {
 	}
 }
 
-public class Transform : Component, IEnumerable {
+public class Transform : Component {
 	internal Transform parentField;
 	internal List<Transform> children = new List<Transform>();
 	public Vector3 localPosition { get; set; }
@@ -267,8 +266,6 @@ public class Transform : Component, IEnumerable {
 		parentField.children.Remove(this);
 		parentField.children.Insert(0, this);
 	}
-
-	public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 }
 
 /// <summary>

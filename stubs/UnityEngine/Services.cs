@@ -46,7 +46,6 @@ public class StandardPurchasingModule : IPurchasingModule {
 
 public class ProductDefinition {
 	public string id { get; internal set; }
-	public ProductType type { get; internal set; }
 }
 
 /// <summary>
@@ -60,12 +59,10 @@ public class ProductMetadata {
 public class Product {
 	public ProductDefinition definition { get; internal set; }
 	public ProductMetadata metadata { get; } = new ProductMetadata();
-	public bool availableToPurchase { get { return true; } }
 }
 
 public class ProductCollection {
 	internal List<Product> FProducts = new List<Product>();
-	public Product[] all { get { return FProducts.ToArray(); } }
 	public Product WithID(string AId) { return FProducts.FirstOrDefault(p => p.definition.id == AId); }
 }
 
@@ -74,7 +71,7 @@ public class ConfigurationBuilder {
 	public static ConfigurationBuilder Instance(IPurchasingModule AModule, params IPurchasingModule[] AModules) { return new ConfigurationBuilder(); }
 
 	public ConfigurationBuilder AddProduct(string AId, ProductType AType) {
-		FProducts.Add(new ProductDefinition { id = AId, type = AType });
+		FProducts.Add(new ProductDefinition { id = AId });
 		return this;
 	}
 }

@@ -8,21 +8,17 @@ namespace UnityEngine {
 public struct Vector2 {
 	public float x, y;
 	public Vector2(float AX, float AY) { x = AX; y = AY; }
-	public override string ToString() { return "(" + x + ", " + y + ")"; }
 }
 
 public struct Vector3 {
 	public float x, y, z;
 	public Vector3(float AX, float AY, float AZ) { x = AX; y = AY; z = AZ; }
-	public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 }
 
 public struct Color {
 	public float r, g, b, a;
 	public Color(float AR, float AG, float AB, float AA) { r = AR; g = AG; b = AB; a = AA; }
-	public Color(float AR, float AG, float AB) : this(AR, AG, AB, 1) { }
 	public static Color white { get { return new Color(1, 1, 1, 1); } }
-	public override string ToString() { return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
 }
 
 public struct Rect {

@@ -17,7 +17,6 @@ namespace UnityEngine.UI {
 using UnityEngine.Events;
 
 public class Graphic : Behaviour {
-	public Color color { get; set; } = Color.white;
 	public RectTransform rectTransform { get { return transform as RectTransform; } }
 }
 
