@@ -171,6 +171,15 @@ public class ComponentTests {
 		Input.mousePosition = new Vector3(-5, 10, 0);
 		Engine.RunFrame(1f / 60);
 		Assert.True(Cursor.visible);
+
+		// on mobile the hand fades in on press and out on release
+		LHand.GetComponent<CGCursorHand>().Mobile = true;
+		Input.SetMouseButton(0, true);
+		Engine.RunFor(0.2f);
+		Assert.Equal(1f, LHand.GetComponent<SpriteRenderer>().color.a);
+		Input.SetMouseButton(0, false);
+		Engine.RunFor(0.4f);
+		Assert.Equal(0f, LHand.GetComponent<SpriteRenderer>().color.a);
 	}
 
 	[Fact]
