@@ -16,6 +16,7 @@ namespace UnityEngine {
 
 public static class Application {
 	private static string FPersistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share", "wordpuzzle");
+	private static bool FPersistentDataPathMade;
 	/// <summary>
 	/// The stand-in's own: set by Quit, read by the host.
 	/// </summary>
@@ -25,8 +26,12 @@ public static class Application {
 	/// A folder under the user's home; the host or a test may point it elsewhere.
 	/// </summary>
 	public static string persistentDataPath {
-		get { Directory.CreateDirectory(FPersistentDataPath); return FPersistentDataPath; }
-		set { FPersistentDataPath = value; }
+		get {
+			if (!FPersistentDataPathMade) Directory.CreateDirectory(FPersistentDataPath);
+			FPersistentDataPathMade = true;
+			return FPersistentDataPath;
+		}
+		set { FPersistentDataPath = value; FPersistentDataPathMade = false; }
 	}
 
 	public static bool isPlaying { get; set; }
