@@ -54,7 +54,6 @@ public sealed class GameObject : Object {
 		if (!asset) all.Add(this);
 	}
 
-	public GameObject gameObject { get { return this; } }
 	public bool activeSelf { get { return FActive; } }
 	public bool activeInHierarchy {
 		get { return !destroyed && FActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
