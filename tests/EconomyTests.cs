@@ -67,8 +67,8 @@ public class EconomyTests {
 		PlayerPrefs.SetString("CoinsRestoreTime", DateTime.Now.AddMinutes(-25).ToString());
 		TestGame.Start();
 		Assert.Equal(2 * BWEconomy.REWARD_COINS_WAIT, BWEconomy.CoinsBalance);
-		// the countdown to the next: 5 minutes left
-		Assert.StartsWith("05:", TestGame.Text("/root/Game/DockTop/ButtonCoins/TextTimer"));
+		// the countdown to the next: 5 minutes left (the saved time keeps whole seconds)
+		Assert.Matches("^0(5:00|4:59)$", TestGame.Text("/root/Game/DockTop/ButtonCoins/TextTimer"));
 		TestGame.CloseMessage();
 		TestGame.Click("/root/Game/DockTop/ButtonCoins");
 		Assert.StartsWith("04:", TestGame.Text("/root/Coins/ImageWait/TextWaitTime"));
