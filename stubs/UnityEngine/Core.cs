@@ -42,7 +42,6 @@ public sealed class GameObject : Object {
 	internal List<Component> components = new List<Component>();
 	public Transform transform { get; private set; }
 
-	public GameObject() : this("New Game Object") { }
 	public GameObject(string AName) : this(AName, false, false) { }
 	internal GameObject(string AName, bool ABlank, bool AAsset) {
 		name = AName;
