@@ -41,10 +41,8 @@ public class FinishTests {
 	public void TheLastLoadedLevelLeadsToTheLevelsList() {
 		TestGame.NewData();
 		TestGame.WithLevels((351, "КОТ"));
-		PlayerPrefs.SetInt("LastPlayLevel", 350);
-		PlayerPrefs.SetInt("LastCompletedLevel", 349);
 		BWSettings.AppRated = true;
-		TestGame.Start();
+		TestGame.StartAt(350, 349);
 		TestGame.Type("КОТ");
 		TestGame.Click("/root/Game/Finish/ButtonOk");
 		Assert.True(TestGame.Shown("/root/Levels"));
@@ -55,9 +53,7 @@ public class FinishTests {
 		TestGame.NewData();
 		BWSettings.PurchaseCompleted = BWSettings.AppRated = APaidOrRated;
 		TestGame.WithLevels((ANumber, AAnswer));
-		PlayerPrefs.SetInt("LastPlayLevel", ANumber - 1);
-		PlayerPrefs.SetInt("LastCompletedLevel", ANumber - 2);
-		TestGame.Start();
+		TestGame.StartAt(ANumber - 1, ANumber - 2);
 		return TestGame.Printed(() => TestGame.Type(AAnswer));
 	}
 

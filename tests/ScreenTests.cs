@@ -7,9 +7,7 @@ public class ScreenTests {
 	[Fact]
 	public void LevelsListShowsStatusesOpensOpenLevelsAndRefusesLockedOnes() {
 		TestGame.NewData();
-		PlayerPrefs.SetInt("LastPlayLevel", 1);
-		PlayerPrefs.SetInt("LastCompletedLevel", 0);
-		TestGame.Start();
+		TestGame.StartAt(1, 0);
 		TestGame.CloseMessage();
 		TestGame.Click("/root/Game/DockTop/ButtonLevel");
 		Assert.Equal(BWLevels.LevelsLoaded(), "/root/Levels/Scroll/Grid".GetObjByPath().transform.childCount);
@@ -37,9 +35,7 @@ public class ScreenTests {
 	[Fact]
 	public void MenuOpensCoinsShareRateAboutAndResetsProgressOnTheSecondPress() {
 		TestGame.NewData();
-		PlayerPrefs.SetInt("LastPlayLevel", 2);
-		PlayerPrefs.SetInt("LastCompletedLevel", 1);
-		TestGame.Start();
+		TestGame.StartAt(2, 1);
 		TestGame.CloseMessage();
 		TestGame.Click("/root/Game/DockTop/ButtonMenu");
 		Assert.True(TestGame.Shown("/root/Menu"));

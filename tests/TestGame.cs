@@ -57,6 +57,15 @@ public static class TestGame {
 	}
 
 	/// <summary>
+	/// Starts on saved progress: the level played last and the last completed one (indexes).
+	/// </summary>
+	public static GameObject StartAt(int ALastPlayLevel, int ALastCompletedLevel) {
+		PlayerPrefs.SetInt("LastPlayLevel", ALastPlayLevel);
+		PlayerPrefs.SetInt("LastCompletedLevel", ALastCompletedLevel);
+		return Start();
+	}
+
+	/// <summary>
 	/// The game closed and started again on the same data.
 	/// </summary>
 	public static GameObject Restart() {
