@@ -40,40 +40,38 @@ public class FinishTests {
 	[Fact]
 	public void TheLastLoadedLevelLeadsToTheLevelsList() {
 		TestGame.NewData();
-		TestGame.WithLevels((351, "КОТ"));
 		BWSettings.AppRated = true;
 		TestGame.StartAt(350, 349);
-		TestGame.Type("КОТ");
+		TestGame.Type(TestGame.Answer(351));
 		TestGame.Click("/root/Game/Finish/ButtonOk");
 		Assert.True(TestGame.Shown("/root/Levels"));
 		Assert.Equal(350, BWLevels.LastPlayLevel);
 	}
 
-	static string CompleteLevel(int ANumber, string AAnswer, bool APaidOrRated = false) {
+	static string CompleteLevel(int ANumber, bool APaidOrRated = false) {
 		TestGame.NewData();
 		BWSettings.PurchaseCompleted = BWSettings.AppRated = APaidOrRated;
-		TestGame.WithLevels((ANumber, AAnswer));
 		TestGame.StartAt(ANumber - 1, ANumber - 2);
-		return TestGame.Printed(() => TestGame.Type(AAnswer));
+		return TestGame.Printed(() => TestGame.Type(TestGame.Answer(ANumber)));
 	}
 
 	[Fact]
 	public void EveryNinthLevelShowsAnAdToPlayersWhoBoughtNothing() {
-		CompleteLevel(9, "КОТ");
+		CompleteLevel(9);
 		Assert.Contains("[Advertisement.Show]", TestGame.Printed(() => TestGame.Click("/root/Game/Finish/ButtonOk")));
-		CompleteLevel(8, "КОТ");
+		CompleteLevel(8);
 		Assert.DoesNotContain("[Advertisement.Show]", TestGame.Printed(() => TestGame.Click("/root/Game/Finish/ButtonOk")));
-		CompleteLevel(9, "КОТ", true);
+		CompleteLevel(9, true);
 		Assert.DoesNotContain("[Advertisement.Show]", TestGame.Printed(() => TestGame.Click("/root/Game/Finish/ButtonOk")));
 	}
 
 	[Fact]
 	public void TheRateScreenFollowsAFirstCompletionOfEveryTenthLevelUntilRated() {
-		CompleteLevel(11, "КОТ");
+		CompleteLevel(11);
 		Assert.True(TestGame.Shown("/root/Rate"));
-		CompleteLevel(12, "КОТ");
+		CompleteLevel(12);
 		Assert.False(TestGame.Shown("/root/Rate"));
-		CompleteLevel(11, "КОТ", true);
+		CompleteLevel(11, true);
 		Assert.False(TestGame.Shown("/root/Rate"));
 	}
 

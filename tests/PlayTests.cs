@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -106,6 +107,8 @@ public class PlayTests {
 	[Fact]
 	public void ALevelThatFailsToLoadFallsBackToLevelOneWithItsTutorialKeyboard() {
 		TestGame.NewData();
+		TestGame.WithLevels();
+		Directory.Delete(Path.Combine(Resources.path, "Levels", "006"), true);
 		PlayerPrefs.SetInt("LastPlayLevel", 5);
 		TestGame.Start();
 		Assert.Equal("Уровень 1", TestGame.Text("/root/Game/DockTop/ButtonLevel/Text"));

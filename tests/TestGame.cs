@@ -57,6 +57,13 @@ public static class TestGame {
 	}
 
 	/// <summary>
+	/// The answer of a shipped level, as the keys show it.
+	/// </summary>
+	public static string Answer(int ANumber) {
+		return File.ReadAllText(Path.Combine(Resources.path, "Levels", ANumber.ToString("000"), "q.txt")).ToUpper();
+	}
+
+	/// <summary>
 	/// Starts on saved progress: the level played last and the last completed one (indexes).
 	/// </summary>
 	public static GameObject StartAt(int ALastPlayLevel, int ALastCompletedLevel) {
