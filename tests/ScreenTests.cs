@@ -59,15 +59,11 @@ public class ScreenTests {
 		TestGame.CloseMessage();
 
 		TestGame.Click("/root/Game/DockTop/ButtonMenu");
-		TestGame.Click("/root/Menu/ButtonCoins");
-		Assert.True(TestGame.Shown("/root/Coins"));
-		TestGame.Click("/root/Coins/HeaderPanel/ButtonBack");
-		TestGame.Click("/root/Menu/ButtonRate");
-		Assert.True(TestGame.Shown("/root/Rate"));
-		TestGame.Click("/root/Rate/HeaderPanel/ButtonBack");
-		TestGame.Click("/root/Menu/ButtonAbout");
-		Assert.True(TestGame.Shown("/root/About"));
-		TestGame.Click("/root/About/HeaderPanel/ButtonBack");
+		foreach (string LScreen in new[] { "Coins", "Rate", "About" }) {
+			TestGame.Click("/root/Menu/Button" + LScreen);
+			Assert.True(TestGame.Shown("/root/" + LScreen));
+			TestGame.Click("/root/" + LScreen + "/HeaderPanel/ButtonBack");
+		}
 		TestGame.Click("/root/Menu/HeaderPanel/ButtonBack");
 		Assert.False(TestGame.Shown("/root/Menu"));
 		Assert.True(TestGame.Shown("/root/Game"));
