@@ -33,10 +33,9 @@ public class PlayTests {
 	public void AWrongFullAnswerFlashesTheErrorAndPlaysImageClick() {
 		TestGame.NewGame();
 		TestGame.CloseMessage();
-		string LPrinted = TestGame.Printed(() => {
-			TestGame.Type("ШЛАКОБЛОКУН");
-			TestGame.Click("/root/Game/Keyboard/KeyboardKey#13");
-		});
+		// a filler key other than the missing "Ь"
+		string LWrong = TestGame.Keys("/root/Game/Keyboard").Skip(12).First(k => k != "Ь");
+		string LPrinted = TestGame.Printed(() => TestGame.Type("ШЛАКОБЛОКУН" + LWrong));
 		Assert.Contains("[AudioSource.Play] ImageClick", LPrinted);
 		Assert.False(TestGame.Shown("/root/Game/Finish"));
 		Engine.RunFor(1);
