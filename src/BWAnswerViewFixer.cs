@@ -21,9 +21,9 @@ public class BWAnswerViewFixer : MonoBehaviour {
 		Vector3[] v1 = new Vector3[4], v2 = new Vector3[4];
 		rectTransform.GetWorldCorners(v1);
 		rectImage.GetWorldCorners(v2);
-		// Stretches this rect's height so its bottom edge reaches the bottom of Image; dividing by
+		// Stretches this rect's height from its top edge down to the bottom of Image; dividing by
 		// lossyScale turns the world distance back into local units.
-		rectTransform.sizeDelta = new Vector2 (rectTransform.sizeDelta.x, System.Math.Abs (v2 [0].y - v1 [0].y) / rectTransform.transform.lossyScale.y);
+		rectTransform.sizeDelta = new Vector2 (rectTransform.sizeDelta.x, System.Math.Abs (v1 [1].y - v2 [0].y) / rectTransform.transform.lossyScale.y);
 	}
 
 }

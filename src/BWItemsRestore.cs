@@ -79,8 +79,9 @@ public class BWItemRestore {
 	public void Initialize() {
 		FTimeLastReward = System.DateTime.Now;
 		string savedTimeLastRewardString = PlayerPrefs.GetString(PlayerPrefsID, string.Empty);
-		if (!string.IsNullOrEmpty(savedTimeLastRewardString))
-			System.DateTime.TryParse(savedTimeLastRewardString, out FTimeLastReward);
+		System.DateTime savedTimeLastReward;
+		if (!string.IsNullOrEmpty(savedTimeLastRewardString) && System.DateTime.TryParse(savedTimeLastRewardString, out savedTimeLastReward))
+			FTimeLastReward = savedTimeLastReward;
 		LastCount = Count();
 		LastCanRestored = CanRestored();
 	}

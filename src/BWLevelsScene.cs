@@ -95,12 +95,15 @@ public class BWLevelsSceneItem {
 
   private Boolean _opened;
 
+  private ColorBlock playColors;
+
   public BWLevelsSceneItem(GameObject AGameObject, int ALevelIndex) {
     GameObject = AGameObject;
 
     _levelIndex = ALevelIndex;
 
     button = AGameObject.GetButtonUI();
+    playColors = button.colors;
     button.onClick.AddListener(() => {
       if (_opened) {
         BWLevels.LastPlayLevel = _levelIndex;
@@ -127,7 +130,7 @@ public class BWLevelsSceneItem {
     ImageCompleted.SetVisible(Opened && !Last);
 
     // Open levels that are not the current one get completed colours, locked ones get their own;
-    // the current level keeps its existing colours.
+    // the current level gets back the button's own colours.
     if (Opened && !Last) {
       ColorBlock colors = button.colors;
       colors.normalColor = CGColorUtils.ColorHEX("1F985C");
@@ -140,6 +143,8 @@ public class BWLevelsSceneItem {
       colors.highlightedColor = CGColorUtils.ColorHEX("02F87E");
       colors.pressedColor = CGColorUtils.ColorHEX("00BD60");
       button.colors = colors;
+    } else {
+      button.colors = playColors;
     }
   }
 

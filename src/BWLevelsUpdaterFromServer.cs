@@ -64,6 +64,7 @@ public class BWLevelsUpdaterFromServer
                 {
                 }
             }
+            www.Dispose();
 
             yield return new WaitForSeconds(10f);
         }

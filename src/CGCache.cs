@@ -60,8 +60,8 @@ class CGCache {
 
 	private static string GetFileName(string url) {
 		byte[] urlBytes = Encoding.UTF8.GetBytes(url);
-		// Standard Base64 can contain '/', which would put the name into a subfolder.
-		return Application.persistentDataPath + "/" + Convert.ToBase64String(urlBytes);
+		// Standard Base64 can contain '/', which would put the name into a subfolder, so it becomes '_'.
+		return Application.persistentDataPath + "/" + Convert.ToBase64String(urlBytes).Replace('/', '_');
 	}
 
 	public static WWW LoadFromCacheOrDownload(string AUrl, int AVersion) {

@@ -203,8 +203,7 @@ public class CGSceneManagerFade : CGSceneManager {
   // ============================================================== закрытие сцены
   public override void CloseScene(CGCustomScene AScene) {
     // The scene leaves the stack immediately, but hiding, onAfterClose and detaching wait for the
-    // fade. If no scene remains below, the coroutine never starts, so the closed scene keeps its
-    // events and gets no onAfterClose.
+    // fade.
     AScene.onClose();
 
     if (scenes.Contains(AScene)) scenes.Remove(AScene);
@@ -214,7 +213,7 @@ public class CGSceneManagerFade : CGSceneManager {
     CGCustomScene lActiveScene = ActiveScene();
     if (lActiveScene != null) lActiveScene.onActivate();
 
-    if (lActiveScene != null) FContext.StartCoroutine(FadeCloseCoroutine(AScene));
+    FContext.StartCoroutine(FadeCloseCoroutine(AScene));
   }
   
   private void FadeCloseCoroutineEnd(CGCustomScene AScene) {

@@ -127,12 +127,14 @@ public class CGLanguages : List<CGLanguage> {
 		CheckLanguageCodes();
 		//============================ Определение языка
 		if (Count > 0) {
-			// The first loaded language is the fallback when no loaded code matches the system
-			// language. With no languages loaded, currentLanguage keeps its previous value.
+			// The first loaded language is the fallback when no loaded code matches the chosen
+			// language, or the system language when none is chosen. With no languages loaded,
+			// currentLanguage keeps its previous value.
 			currentLanguage = this[0];
-			string lSystemLanguage = GetSystemLanguage();
+			string lLanguageCode = string.IsNullOrEmpty(curLangCode) ? GetSystemLanguage() : curLangCode;
 			for (int i = 0; i < Count; i++) {
-				if (this[i].langCode == lSystemLanguage) {
+				// "ru-RU" also matches the neutral "ru" that GetSystemLanguage returns
+				if (this[i].langCode == lLanguageCode || this[i].langCode.Split('-')[0] == lLanguageCode) {
 					currentLanguage = this[i];
 					break;
 				}

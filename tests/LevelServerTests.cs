@@ -5,20 +5,23 @@ using UnityEngine;
 using Xunit;
 
 public class LevelServerTests {
-	static string Cached(string AUrl) { return Path.Combine(Application.persistentDataPath, Convert.ToBase64String(Encoding.UTF8.GetBytes(AUrl))); }
+	static string Cached(string AUrl) { return Path.Combine(Application.persistentDataPath, Convert.ToBase64String(Encoding.UTF8.GetBytes(AUrl)).Replace('/', '_')); }
 
 	/// <summary>
-	/// A copy of stubs/server that the game reaches through file://.
+	/// A copy of stubs/server that the game reaches through file://, in a folder whose name puts a
+	/// '/' into the Base64 of every level URL.
 	/// </summary>
 	static string NewServer() {
 		string LData = TestGame.NewData();
 		string LSource = Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "stubs", "server");
 		foreach (string LFile in Directory.GetFiles(LSource, "*", SearchOption.AllDirectories)) {
-			string LCopy = Path.Combine(LData, "server", Path.GetRelativePath(LSource, LFile));
+			string LCopy = Path.Combine(LData, "папка", Path.GetRelativePath(LSource, LFile));
 			Directory.CreateDirectory(Path.GetDirectoryName(LCopy));
 			File.Copy(LFile, LCopy);
 		}
-		return Path.Combine(LData, "server", "levels");
+		BWGameConsts.cURLLevels = "file://" + LData + "/папка/levels/";
+		BWGameConsts.cURLLevelsConfig = BWGameConsts.cURLLevels + "config.json";
+		return Path.Combine(LData, "папка", "levels");
 	}
 
 	[Fact]
@@ -44,7 +47,7 @@ public class LevelServerTests {
 		BWLevels.LastPlayLevel = 352;
 		TestGame.Restart();
 		Assert.Equal("Уровень 353", TestGame.Text("/root/Game/DockTop/ButtonLevel/Text"));
-		Assert.Equal(File.ReadAllText(Path.Combine(Application.persistentDataPath, "server", "levels", "353", "q.txt")).Length, TestGame.Keys("/root/Game/Answer").Length);
+		Assert.Equal(File.ReadAllText(Path.Combine(Application.persistentDataPath, "папка", "levels", "353", "q.txt")).Length, TestGame.Keys("/root/Game/Answer").Length);
 	}
 
 	[Fact]

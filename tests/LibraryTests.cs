@@ -80,6 +80,12 @@ public class SceneManagerTests {
 		Engine.RunFor(0.2f);
 		Assert.False(B.GetVisible());
 		Assert.Equal("afterClose B", LEvents[LEvents.Count - 1]);
+
+		// the last scene fades out too
+		A.Close();
+		Engine.RunFor(0.3f);
+		Assert.False(A.GetVisible());
+		Assert.Equal("afterClose A", LEvents[LEvents.Count - 1]);
 	}
 }
 
@@ -88,8 +94,8 @@ public class ComponentTests {
 	public void LocalizedTextsFollowTheSystemLanguageOrTheFirstLanguage() {
 		string LFolder = Path.Combine(TestGame.NewData(), "Loc");
 		Directory.CreateDirectory(LFolder);
-		File.WriteAllText(Path.Combine(LFolder, "Strings-en.txt"), "hello = Hello{n}world\nbye = Bye\nbroken line\n");
-		File.WriteAllText(Path.Combine(LFolder, "Strings-ru.txt"), "hello = Привет\nbye = Пока\n");
+		File.WriteAllText(Path.Combine(LFolder, "Strings-en-US.txt"), "hello = Hello{n}world\nbye = Bye\nbroken line\n");
+		File.WriteAllText(Path.Combine(LFolder, "Strings-ru-RU.txt"), "hello = Привет\nbye = Пока\n");
 		Resources.path = LFolder;
 		GameObject LRoot = new GameObject("root");
 		CGLocalizedText[] LTexts = new CGLocalizedText[3];
@@ -103,7 +109,7 @@ public class ComponentTests {
 		LTexts[1].gameObject.SetActive(false);
 
 		CGLocalizationManager LManager = new GameObject("manager").AddComponent<CGLocalizationManager>();
-		typeof(CGLocalizationManager).GetField("language_codes", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(LManager, new List<string> { "en", "ru" });
+		typeof(CGLocalizationManager).GetField("language_codes", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(LManager, new List<string> { "en-US", "ru-RU" });
 		Application.systemLanguage = SystemLanguage.Russian;
 		LManager.update = true;
 		Engine.RunFrame(1f / 60);
@@ -116,6 +122,12 @@ public class ComponentTests {
 		LManager.update = true;
 		Engine.RunFrame(1f / 60);
 		Assert.Equal("Hello\nworld", LTexts[0].GetComponent<TextMesh>().text);
+
+		// a language chosen in the inspector wins over the system's
+		typeof(CGLocalizationManager).GetField("curLangCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(LManager, "ru-RU");
+		LManager.update = true;
+		Engine.RunFrame(1f / 60);
+		Assert.Equal("Привет", LTexts[0].GetComponent<TextMesh>().text);
 		Assert.Throws<UnityException>(() => LManager.GetString("missing"));
 	}
 
@@ -143,8 +155,13 @@ public class ComponentTests {
 		BWAnswerViewFixer LFixer = LView.gameObject.AddComponent<BWAnswerViewFixer>();
 		LFixer.Image = LImage.gameObject;
 		Engine.RunFrame(1f / 60);
-		// the view's bottom at -100, the image's at -250: 150 world units, 75 local
-		Assert.Equal(75f, LView.sizeDelta.y, 3);
+		// the view's top at 100 down to the image's bottom at -250: 350 world units, 175 local
+		Assert.Equal(175f, LView.sizeDelta.y, 3);
+		// the stand-in's pivot is centred, so the top moves too: the view settles where the bottoms meet
+		Engine.RunFor(1);
+		Vector3[] LCorners = new Vector3[4];
+		LView.GetWorldCorners(LCorners);
+		Assert.Equal(-250f, LCorners[0].y, 2);
 	}
 
 	[Fact]

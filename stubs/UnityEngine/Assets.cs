@@ -259,7 +259,7 @@ public class CanvasRenderer : Component { }
 /// file:// addresses are read at once; http is fetched with HttpClient in the background, and a
 /// coroutine that yields the WWW waits until it is done.
 /// </summary>
-public class WWW {
+public class WWW : IDisposable {
 	private static readonly HttpClient FClient = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 	private Task<byte[]> FTask;
 	private byte[] FBytes;
@@ -295,5 +295,11 @@ public class WWW {
 	public string error { get { Finish(); return FError; } }
 	public byte[] bytes { get { Finish(); return FBytes ?? new byte[0]; } }
 	public string text { get { return new StreamReader(new MemoryStream(bytes), Encoding.UTF8).ReadToEnd(); } }
+
+	// Drops the request and what it fetched.
+	public void Dispose() {
+		FTask = null;
+		FBytes = null;
+	}
 }
 }
