@@ -12,9 +12,11 @@ public class BWReward {
 		FOnAction = AOnAction;
 		TimeLastRun = System.DateTime.Now;
 		string savedTimeLastRunString = PlayerPrefs.GetString("LastRun", string.Empty);
-		if (!string.IsNullOrEmpty(savedTimeLastRunString))
-			System.DateTime.TryParse(savedTimeLastRunString, out TimeLastRun);
-		else {
+		DateTime savedTimeLastRun;
+		if (!string.IsNullOrEmpty(savedTimeLastRunString)) {
+			if (System.DateTime.TryParse(savedTimeLastRunString, out savedTimeLastRun))
+				TimeLastRun = savedTimeLastRun;
+		} else {
 			// On a first launch the time is saved now, so the first reward comes a day later.
 			SaveTime ();
 		}
