@@ -20,10 +20,10 @@ public class BWGameScene : CGCustomScene {
   private Button DockTop_ButtonMenu;
   private Button DockTop_ButtonLevel;
   private GameObject DockTop_ButtonLevel_Text;
-  private Button DockRight_ButtonOneSymbol;
-  private GameObject DockRight_ButtonOneSymbol_Image_Text;
-  private Button DockRight_ButtonLevelComplete;
-  private GameObject DockRight_ButtonLevelComplete_Image_Text;
+  private Button DockHint_ButtonOneSymbol;
+  private GameObject DockHint_ButtonOneSymbol_Image_Text;
+  private Button DockHint_ButtonLevelComplete;
+  private GameObject DockHint_ButtonLevelComplete_Image_Text;
 
   private GameObject Keyboard;
   private GameObject ImageLockClear;
@@ -46,10 +46,10 @@ public class BWGameScene : CGCustomScene {
     DockTop_ButtonMenu = UI.Game.DockTop.cButtonMenu.GetButtonUI();
     DockTop_ButtonLevel = UI.Game.DockTop.cButtonLevel.GetButtonUI();
     DockTop_ButtonLevel_Text = UI.Game.DockTop.ButtonLevel.cText;
-    DockRight_ButtonOneSymbol = UI.Game.DockHint.Grid.cButtonOneSymbol.GetButtonUI();
-    DockRight_ButtonOneSymbol_Image_Text = UI.Game.DockHint.Grid.ButtonOneSymbol.Image.cText;
-    DockRight_ButtonLevelComplete = UI.Game.DockHint.Grid.cButtonLevelComplete.GetButtonUI();
-    DockRight_ButtonLevelComplete_Image_Text = UI.Game.DockHint.Grid.ButtonLevelComplete.Image.cText;
+    DockHint_ButtonOneSymbol = UI.Game.DockHint.Grid.cButtonOneSymbol.GetButtonUI();
+    DockHint_ButtonOneSymbol_Image_Text = UI.Game.DockHint.Grid.ButtonOneSymbol.Image.cText;
+    DockHint_ButtonLevelComplete = UI.Game.DockHint.Grid.cButtonLevelComplete.GetButtonUI();
+    DockHint_ButtonLevelComplete_Image_Text = UI.Game.DockHint.Grid.ButtonLevelComplete.Image.cText;
 
     Keyboard = UI.Game.cKeyboard;
 
@@ -94,11 +94,11 @@ public class BWGameScene : CGCustomScene {
       BWContext.levelsScene.Show();
     });
 
-    DockRight_ButtonOneSymbol.onClick.AddListener(() => {
+    DockHint_ButtonOneSymbol.onClick.AddListener(() => {
       HintClickOneSymbol();
     });
 
-    DockRight_ButtonLevelComplete.onClick.AddListener(() => {
+    DockHint_ButtonLevelComplete.onClick.AddListener(() => {
       HintClickLevelComplete();
     });
 
@@ -314,11 +314,11 @@ public class BWGameScene : CGCustomScene {
     Button B = null;
     List<Button> Buttons = new List<Button>();
 
-    if (DockRight_ButtonOneSymbol.interactable)
-      Buttons.Add(DockRight_ButtonOneSymbol);
+    if (DockHint_ButtonOneSymbol.interactable)
+      Buttons.Add(DockHint_ButtonOneSymbol);
 
-    if (DockRight_ButtonLevelComplete.interactable)
-      Buttons.Add(DockRight_ButtonLevelComplete);
+    if (DockHint_ButtonLevelComplete.interactable)
+      Buttons.Add(DockHint_ButtonLevelComplete);
 
     if (Buttons.Count > 0) {
       int rand = UnityEngine.Random.Range(0, Buttons.Count);
@@ -332,15 +332,15 @@ public class BWGameScene : CGCustomScene {
     String TextFree = "Беспл.";
 
     if (BWSettings.HintFreeUsedOneSymbol) {
-      DockRight_ButtonOneSymbol_Image_Text.SetText(BWEconomy.PRICE_HINT_OneSymbol.ToString());
+      DockHint_ButtonOneSymbol_Image_Text.SetText(BWEconomy.PRICE_HINT_OneSymbol.ToString());
     } else {
-      DockRight_ButtonOneSymbol_Image_Text.SetText(TextFree);
+      DockHint_ButtonOneSymbol_Image_Text.SetText(TextFree);
     }
 
     if (BWSettings.HintFreeUsedLevelComplete) {
-      DockRight_ButtonLevelComplete_Image_Text.SetText(BWEconomy.PRICE_HINT_LevelComplete.ToString());
+      DockHint_ButtonLevelComplete_Image_Text.SetText(BWEconomy.PRICE_HINT_LevelComplete.ToString());
     } else {
-      DockRight_ButtonLevelComplete_Image_Text.SetText(TextFree);
+      DockHint_ButtonLevelComplete_Image_Text.SetText(TextFree);
     }
   }
 

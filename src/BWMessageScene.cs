@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class BWMessageScene : CGCustomScene {
   private GameObject Text;
 
-  private Button HeaderPanel_ButtonBack;
+  private Button Background_ButtonOk;
 
   public BWMessageScene(GameObject AGameObject, CGSceneManager ASceneManager)
       : base(AGameObject, ASceneManager) {
@@ -16,13 +16,13 @@ public class BWMessageScene : CGCustomScene {
 
     Text = UI.Message.Background.cText;
 
-    HeaderPanel_ButtonBack = UI.Message.Background.cButtonOk.GetButtonUI();
+    Background_ButtonOk = UI.Message.Background.cButtonOk.GetButtonUI();
 
     loadScene();
   }
 
   private void loadScene() {
-    HeaderPanel_ButtonBack.onClick.AddListener(() => {
+    Background_ButtonOk.onClick.AddListener(() => {
       Close();
     });
   }
