@@ -26,19 +26,19 @@ public class CGAutoFitObjectToOwner : MonoBehaviour {
 		// Any zero-sized rect skips scaling and avoids division by zero.
 		if (parentTransform.rect.width.IsZeroF() || parentTransform.rect.height.IsZeroF()
 			|| rectTransform.rect.width.IsZeroF() || rectTransform.rect.height.IsZeroF()) return;
-		float l3;
-		float l1 = CGScaleUtils.getZoomKoefW(parentTransform.rect.width, rectTransform.rect.width*frScale);
-		float l2 = CGScaleUtils.getZoomKoefH(parentTransform.rect.height, rectTransform.rect.height*frScale);
+		float lZoom;
+		float lZoomW = CGScaleUtils.getZoomKoefW(parentTransform.rect.width, rectTransform.rect.width*frScale);
+		float lZoomH = CGScaleUtils.getZoomKoefH(parentTransform.rect.height, rectTransform.rect.height*frScale);
 		if (ByMinSide) {
 			// ByMinSide fills the parent so the smaller side fits, possibly overflowing the other.
-			l3 = Math.Max(l1, l2);
+			lZoom = Math.Max(lZoomW, lZoomH);
 		} else {
-			l3 = Math.Min(l1, l2);
+			lZoom = Math.Min(lZoomW, lZoomH);
 		}
-		l3 = FixValue(l3);
-		l3 *= ScaleKoef;
+		lZoom = FixValue(lZoom);
+		lZoom *= ScaleKoef;
 		// Each frame multiplies the current scale, so it converges on the fit; z is only clamped.
-		gameObject.transform.localScale = new Vector3(FixValue(gameObject.transform.localScale.x*l3), FixValue(gameObject.transform.localScale.y*l3), FixValue(gameObject.transform.localScale.z*1));
+		gameObject.transform.localScale = new Vector3(FixValue(gameObject.transform.localScale.x*lZoom), FixValue(gameObject.transform.localScale.y*lZoom), FixValue(gameObject.transform.localScale.z*1));
 	}
 	
 	/// <summary>
