@@ -98,9 +98,7 @@ public class BWLevel
 
     private string GetURLPath()
     {
-        string LURL = BWGameConsts.cURLLevels + (IndexLevel + 1).ToString("000") + "/";
-
-        return LURL;
+        return BWGameConsts.cURLLevels + (IndexLevel + 1).ToString("000") + "/";
     }
 
     public string GetAssetPath(ItemType AType)

@@ -69,8 +69,7 @@ public class BWLevels
     {
         while (levels.Count > FLevelsTotal)
         {
-            int LCurrentCount = levels.Count;
-            levels.RemoveAt(LCurrentCount - 1);
+            levels.RemoveAt(levels.Count - 1);
         }
 
         while (levels.Count < FLevelsTotal)

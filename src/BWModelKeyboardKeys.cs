@@ -202,11 +202,11 @@ public class BWModelKeyboardKeys : List<BWModelKeyboardKey> {
 		var EngCountInAnswer = GetSymbolsCount(AText, cEngAlpabet);
 		// Filler keeps the answer's share of digits, rounded down, e.g. 2 digits in 8 letters with
 		// 12 filler gives 3 digit keys.
-		var NumbCountInKeys = (int)((float)NumbCountInAnswer / (float)TextLen * (float)ACount);
+		var NumbCountInKeys = (int)((float)NumbCountInAnswer / TextLen * ACount);
 		var RusCountInKeys = 0;
 		var EngCountInKeys = 0;
 		if (RusCountInAnswer > 0 && EngCountInAnswer > 0) {
-			EngCountInKeys = (int)((float)EngCountInAnswer / (float)TextLen * (float)ACount);
+			EngCountInKeys = (int)((float)EngCountInAnswer / TextLen * ACount);
 			// With mixed alphabets, Cyrillic takes whatever is left so the filler count is exactly
 			// ACount.
 			RusCountInKeys = ACount - NumbCountInKeys - EngCountInKeys;

@@ -44,8 +44,7 @@ public class CGAudioPlayList : MonoBehaviour {
 	
 	
 	private AudioSource AddSoundKernel(AudioClip AClip) {
-		AudioSource AItem = AddItem(AClip);
-		return AItem;
+		return AddItem(AClip);
 	}   
 	
 	private AudioSource AddMusicKernel(AudioClip AClip) {
@@ -68,13 +67,11 @@ public class CGAudioPlayList : MonoBehaviour {
 	/// them to RemoveItem.
 	/// </summary>
 	public static AudioSource AddSound(AudioClip AClip) {
-		AudioSource AItem = Instance().AddSoundKernel(AClip);
-		return AItem;
+		return Instance().AddSoundKernel(AClip);
 	}   
 
 	public static AudioSource AddMusic(AudioClip AClip) {
-		AudioSource AItem = Instance().AddMusicKernel(AClip);
-		return AItem;
+		return Instance().AddMusicKernel(AClip);
 	}   
 	
 	public static void RemoveItem(AudioSource AItem) {

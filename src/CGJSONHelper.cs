@@ -8,8 +8,7 @@ internal static class CGJSONHelper
 {
 	public static bool has(this JSONNode ANode, string name)
 	{
-		JSONNode jSONNode = ANode[name];
-		return jSONNode != null;
+		return ANode[name] != null;
 	}
 	public static bool isNull(this JSONNode ANode, string name)
 	{

@@ -24,8 +24,7 @@ public class CGPool<T> {
 	
 	public T Obtain() {
 		if (freeItems.Count == 0) {
-			T result=createItemAction();
-			return result;
+			return createItemAction();
 		}
 		return freeItems.Dequeue();
 	}

@@ -7,7 +7,6 @@ public class ResourcesMusics
 	/// </summary>
 	public static AudioClip get(string pPath)
 	{   
-     AudioClip retVal = ResourcesSounds.getClipFromResource(pPath);      
-	 return retVal;
+		return ResourcesSounds.getClipFromResource(pPath);
 	}
 }
